@@ -26,7 +26,7 @@ public class Boom : MonoBehaviour
 
     IEnumerator Exp()
     {
-        FindObjectOfType<VALVOBEX_GameController>().ActivateCutScene();
+        FindObjectOfType<GSF_GameController>().ActivateCutScene();
         Time.timeScale = 0.1f;
         // Realtime, since a scaled 2 s wait at timeScale 0.1 would last 20 real seconds.
         yield return new WaitForSecondsRealtime(2f);

@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using Logic;
 using UnityEngine;
 
 public class VehicleFly : MonoBehaviour
