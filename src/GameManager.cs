@@ -18,7 +18,6 @@ namespace Logic
             CompletePanel.SetActive(true);
         }
 
-        // Index picks the fail panel to show.
         public void GameLoose(int Index)
         {
             FailPanels[Index].SetActive(true);
